@@ -1,0 +1,80 @@
+namespace Mousometro
+{
+	public class MetricSystem
+	{
+		static float CentimetersInch = 2.54f;
+		static float MetersYard = 0.91440f;
+		static float KilometersMile = 1.6f;
+		
+		public struct MetricUnits
+		{
+			public float Centimeters;
+			public float Meters;
+			public float Kilometers;
+		}
+		public struct EnglishUnits
+		{
+			public float Inchs;
+			public float Yards;
+			public float Miles;
+		}
+
+		public MetricUnits m_TotalDistance;
+
+		public MetricSystem(float Kilometers, float Meters, float Centimeters)
+		{
+			m_TotalDistance.Kilometers = Kilometers;
+			m_TotalDistance.Meters = Meters;
+			m_TotalDistance.Centimeters = Centimeters;
+		}
+		
+		/// <summary>
+		/// Keeps Centimeters below 100 and Meters below 1000 by carrying whole units up, e.g. 95 +
+		/// 30 cm gives 1 m and 25 cm.
+		/// </summary>
+		public void AddCentimeters(float Cm)
+		{
+			int extratemp = 0,extrameter = 0;
+			
+			m_TotalDistance.Centimeters += Cm;
+			
+			extratemp = (int)(m_TotalDistance.Centimeters / 100);
+			if(extratemp > 0)
+			{
+				m_TotalDistance.Centimeters = m_TotalDistance.Centimeters - (extratemp * 100);
+				m_TotalDistance.Meters = m_TotalDistance.Meters + (extratemp);
+			
+				// Carry to kilometres is checked only when centimetres overflowed, since Meters
+				// changes only here.
+				extrameter = (int)(m_TotalDistance.Meters / 1000);
+				if(extrameter > 0)
+				{
+					m_TotalDistance.Meters = m_TotalDistance.Meters - (extrameter * 1000);
+					m_TotalDistance.Kilometers = m_TotalDistance.Kilometers + (extrameter);
+				}
+			}
+		}
+		public EnglishUnits ConvertToEnglish()
+		{
+			EnglishUnits TotalDuh;
+			float AnotherTemp,ABigTemp;
+			float Temp4;
+			
+			// Everything is summed in inches first (1760 yards × 36 inches per mile), then split
+			// back into miles, yards and inches.
+			Temp4 = (m_TotalDistance.Kilometers / KilometersMile) * 1760 * 36;
+			Temp4 = Temp4 + (m_TotalDistance.Meters / MetersYard) * 36;
+			Temp4 = Temp4 + (m_TotalDistance.Centimeters / CentimetersInch);
+			
+			AnotherTemp = Temp4 / 36;
+			// Whole inches left after removing whole yards; fractions are truncated.
+			TotalDuh.Inchs = (int)(Temp4 - ((int)AnotherTemp * 36));
+			
+			ABigTemp = AnotherTemp / 1760;
+			TotalDuh.Yards = (int)(AnotherTemp - ((int)ABigTemp * 1760));
+			TotalDuh.Miles = (int)ABigTemp;
+			
+			return TotalDuh;
+		}
+	}
+}
