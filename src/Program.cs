@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Mousometro.SystemHooks;
 
 namespace Mousometro
 {
@@ -8,7 +9,12 @@ namespace Mousometro
 		[STAThread]
 		static void Main()
 		{
-			Application.Run(new MainForm());
+			MainForm form = new MainForm();
+			MouseHook hook = new MouseHook();
+			hook.MouseMove += form.AddPosition;
+			hook.Install();
+			Application.Run(form);
+			hook.Uninstall();
 		}
 	}
 }

@@ -1,5 +1,8 @@
+using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
+using Mousometro.SystemHooks;
 using Xunit;
 
 namespace Mousometro.Tests
@@ -16,6 +19,22 @@ namespace Mousometro.Tests
 			form.AddPosition(0, 0);
 			Assert.Equal("0 km 0 m 69 cm", form.m_Metric.Text);
 			Assert.Equal("0 mi 0 yd 27 in", form.m_English.Text);
+		}
+
+		[Fact]
+		public void HookHandsPointerMovesToTheWindow()
+		{
+			File.Delete("Settings.xml");
+			MainForm form = new MainForm();
+			MouseHook hook = new MouseHook();
+			hook.MouseMove += form.AddPosition;
+			Cursor.Position = new Point(0, 0);
+			hook.Install();
+			Thread.Sleep(300);
+			Cursor.Position = new Point(Screen.PrimaryScreen.Bounds.Width, 0);
+			Thread.Sleep(300);
+			hook.Uninstall();
+			Assert.Equal("0 km 0 m 34 cm", form.m_Metric.Text);
 		}
 
 		[Fact]
