@@ -4,7 +4,7 @@ namespace Mousometro
 	{
 		static float CentimetersInch = 2.54f;
 		static float MetersYard = 0.91440f;
-		static float KilometersMile = 1.6f;
+		static float KilometersMile = 1.609344f;
 		
 		public struct MetricUnits
 		{

@@ -62,7 +62,7 @@ namespace Mousometro.Tests
 			distance.AddCentimeters(30);
 			MetricSystem.EnglishUnits english = distance.ConvertToEnglish();
 			Assert.Equal(new float[] { 2, 0, 25 }, new[] { distance.m_TotalDistance.Kilometers, distance.m_TotalDistance.Meters, distance.m_TotalDistance.Centimeters });
-			Assert.Equal(new float[] { 1, 440, 9 }, new[] { english.Miles, english.Yards, english.Inchs });
+			Assert.Equal(new float[] { 1, 427, 18 }, new[] { english.Miles, english.Yards, english.Inchs });
 		}
 	}
 }

@@ -12,8 +12,7 @@ namespace Mousometro.Settings
 		{
 			XmlReader reader;
 			
-			reader = XmlReader.Create("Settings.xml");
-			
+			using(reader = XmlReader.Create("Settings.xml"))
 			while(reader.Read())
 			{
 				if(reader.NodeType == XmlNodeType.Element)
