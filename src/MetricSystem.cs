@@ -56,25 +56,25 @@ namespace Mousometro
 		}
 		public EnglishUnits ConvertToEnglish()
 		{
-			EnglishUnits TotalDuh;
-			float AnotherTemp,ABigTemp;
-			float Temp4;
+			EnglishUnits english;
+			float yards,miles;
+			float inches;
 			
 			// Everything is summed in inches first (1760 yards × 36 inches per mile), then split
 			// back into miles, yards and inches.
-			Temp4 = (m_TotalDistance.Kilometers / KilometersMile) * 1760 * 36;
-			Temp4 = Temp4 + (m_TotalDistance.Meters / MetersYard) * 36;
-			Temp4 = Temp4 + (m_TotalDistance.Centimeters / CentimetersInch);
+			inches = (m_TotalDistance.Kilometers / KilometersMile) * 1760 * 36;
+			inches = inches + (m_TotalDistance.Meters / MetersYard) * 36;
+			inches = inches + (m_TotalDistance.Centimeters / CentimetersInch);
 			
-			AnotherTemp = Temp4 / 36;
+			yards = inches / 36;
 			// Whole inches left after removing whole yards; fractions are truncated.
-			TotalDuh.Inchs = (int)(Temp4 - ((int)AnotherTemp * 36));
+			english.Inchs = (int)(inches - ((int)yards * 36));
 			
-			ABigTemp = AnotherTemp / 1760;
-			TotalDuh.Yards = (int)(AnotherTemp - ((int)ABigTemp * 1760));
-			TotalDuh.Miles = (int)ABigTemp;
+			miles = yards / 1760;
+			english.Yards = (int)(yards - ((int)miles * 1760));
+			english.Miles = (int)miles;
 			
-			return TotalDuh;
+			return english;
 		}
 	}
 }
