@@ -34,23 +34,23 @@ namespace Mousometro
 		/// </summary>
 		public void AddCentimeters(float Cm)
 		{
-			int extratemp = 0,extrameter = 0;
+			int extraMeters = 0,extraKilometers = 0;
 			
 			m_TotalDistance.Centimeters += Cm;
 			
-			extratemp = (int)(m_TotalDistance.Centimeters / 100);
-			if(extratemp > 0)
+			extraMeters = (int)(m_TotalDistance.Centimeters / 100);
+			if(extraMeters > 0)
 			{
-				m_TotalDistance.Centimeters = m_TotalDistance.Centimeters - (extratemp * 100);
-				m_TotalDistance.Meters = m_TotalDistance.Meters + (extratemp);
+				m_TotalDistance.Centimeters = m_TotalDistance.Centimeters - (extraMeters * 100);
+				m_TotalDistance.Meters = m_TotalDistance.Meters + (extraMeters);
 			
 				// Carry to kilometres is checked only when centimetres overflowed, since Meters
 				// changes only here.
-				extrameter = (int)(m_TotalDistance.Meters / 1000);
-				if(extrameter > 0)
+				extraKilometers = (int)(m_TotalDistance.Meters / 1000);
+				if(extraKilometers > 0)
 				{
-					m_TotalDistance.Meters = m_TotalDistance.Meters - (extrameter * 1000);
-					m_TotalDistance.Kilometers = m_TotalDistance.Kilometers + (extrameter);
+					m_TotalDistance.Meters = m_TotalDistance.Meters - (extraKilometers * 1000);
+					m_TotalDistance.Kilometers = m_TotalDistance.Kilometers + (extraKilometers);
 				}
 			}
 		}
